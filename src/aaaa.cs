@@ -904,6 +904,12 @@ public class aaaa : MonoBehaviour
     {
         Ana.fps_b = false;
     }
+    // The on-screen buttons: tex3_sc and tikla1_sc hold a turn, tex2_sc fires as the x key does.
+    void BtRightx() { right_b = true; }
+    void BtRightn() { right_b = false; }
+    void BtLeftx() { left_b = true; }
+    void BtLeftn() { left_b = false; }
+    void BtZehir() { Ana.ctrl_paw_b = true; }
     //-----------------------------------------
 
     void BtNisanAtes()

@@ -345,7 +345,8 @@ public class language_buton_sc : MonoBehaviour {
 
 	void OnClick () {
 
-		
+		Ana.set_dil = (Ana.set_dil + 1) % 3;
+		Degis ();
 
 	}
 
