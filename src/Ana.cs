@@ -69,7 +69,7 @@ public class Ana : MonoBehaviour
     public static List<hayvan_sc> hayvanlar = new List<hayvan_sc>();
 
     // Tuning and settings
-    public static float speedrun = 26f, XZLIM = 500f, su_y = 0.2f, arti = 10f, darbe_t = 1f;
+    public static float speedrun = 26f, XZLIM = 500f, su_y = 0.2f, arti = 1f, darbe_t = 1f;
     public static float set_music = 1f, set_sound = 1f, set_grafik = 1f;
     public static int set_dil, set_cam, set_rate = 1;
     public static bool kalite_b;

@@ -149,6 +149,15 @@ namespace UnityEngine
             obj.destroyed = true;
         }
 
+        /// <summary>The components of that type on active objects.</summary>
+        public static T[] FindObjectsOfType<T>() where T : Component
+        {
+            List<T> list = new List<T>();
+            foreach (GameObject go in Engine.objects)
+                if (go.activeInHierarchy) list.AddRange(go.GetComponents<T>());
+            return list.ToArray();
+        }
+
         /// <summary>A copy of a GameObject with its children and components, at the given pose.</summary>
         public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
         {
@@ -248,6 +257,7 @@ namespace UnityEngine
         }
 
         public T GetComponent<T>() where T : Component { return (T)GetComponent(typeof(T)); }
+        public T[] GetComponents<T>() where T : Component { return components.FindAll(c => c is T).ConvertAll(c => (T)c).ToArray(); }
 
         public T GetComponentInChildren<T>() where T : Component
         {
@@ -380,6 +390,8 @@ namespace UnityEngine
         public Vector3 eulerAngles { get { return rotation.eulerAngles; } set { rotation = Quaternion.Euler(value); } }
         public Vector3 localEulerAngles { get { return localRotation.eulerAngles; } set { localRotation = Quaternion.Euler(value); } }
         public Vector3 lossyScale { get { return mParent == null ? localScale : Vector3.Scale(mParent.lossyScale, localScale); } }
+
+        public int childCount { get { return children.Count; } }
 
         public Vector3 TransformDirection(Vector3 direction) { return rotation * direction; }
 
@@ -655,7 +667,7 @@ namespace UnityEngine
         {
             a %= 360;
             if (a < 0) a += 360;
-            return a >= 359.9999f ? 0 : a;
+            return a >= 359.9999f ? 0 : a + 0f;
         }
 
         public static Quaternion Slerp(Quaternion a, Quaternion b, float t)
