@@ -287,6 +287,7 @@ public static class Sahne
         Yap("su", null, 0, 0, 150, typeof(sudalga));
         Yap("sugez", null, 0, 50, 300, typeof(sugez_sc));
         Klipler(Yap("yilan", null, -5, 0, 15), "idleFloor");
+        GameObject.Find("yilan").GetComponent<Animation>()["idleFloor"].wrapMode = WrapMode.Loop;
         GameObject.Find("yilan").AddComponent<sasa>();
         Yap("sky", null, typeof(TOD_Sky), typeof(TOD_Animation));
         Yap("sun", null, typeof(TOD_Billboard));

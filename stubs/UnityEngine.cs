@@ -19,6 +19,8 @@ namespace UnityEngine
         internal static int frame;
         static float fixedAcc;
         static readonly Dictionary<(Type, string), MethodInfo> metotlar = new Dictionary<(Type, string), MethodInfo>();
+        static readonly Dictionary<Type, bool> canli = new Dictionary<Type, bool>();
+        static readonly List<Animation> anims = new List<Animation>();
 
         /// <summary>Drops every object and starts time and input afresh, for a new scene.</summary>
         public static void Reset()
@@ -54,20 +56,26 @@ namespace UnityEngine
                 Phase(all, "FixedUpdate");
             }
             Phase(all, "Update");
-            foreach (GameObject go in objects.ToArray())
-            {
-                Animation an = go.GetComponent<Animation>();
-                if (an != null && an.isActiveAndEnabled) an.Advance(Time.deltaTime);
-            }
+            foreach (Animation an in anims)
+                if (an.isActiveAndEnabled) an.Advance(Time.deltaTime);
             Phase(all, "LateUpdate");
         }
 
+        /// <summary>The behaviours that have a Start or an update to call, and the animations.</summary>
         static List<MonoBehaviour> Behaviours()
         {
             List<MonoBehaviour> all = new List<MonoBehaviour>();
+            anims.Clear();
             foreach (GameObject go in objects.ToArray())
                 foreach (Component c in go.components.ToArray())
-                    if (c is MonoBehaviour mb) all.Add(mb);
+                {
+                    if (c is Animation an) anims.Add(an);
+                    if (!(c is MonoBehaviour mb)) continue;
+                    if (!canli.TryGetValue(mb.GetType(), out bool var))
+                        canli[mb.GetType()] = var = (Method(mb.GetType(), "Start") ?? Method(mb.GetType(), "FixedUpdate")
+                            ?? Method(mb.GetType(), "Update") ?? Method(mb.GetType(), "LateUpdate")) != null;
+                    if (var) all.Add(mb);
+                }
             return all;
         }
 
@@ -717,11 +725,14 @@ namespace UnityEngine
         }
     }
 
+    public enum WrapMode { Default = 0, Once = 1, Loop = 2 }
+
     public class AnimationState
     {
         public string name;
         public float speed = 1, time, length = 1, weight;
         public bool enabled;
+        public WrapMode wrapMode;
 
         public float normalizedTime { get { return time / length; } set { time = value * length; } }
         public float normalizedSpeed { get { return speed / length; } set { speed = value * length; } }
@@ -781,7 +792,8 @@ namespace UnityEngine
             {
                 if (!s.enabled) continue;
                 s.time += dt * s.speed;
-                if (s.time > s.length || s.time < 0) { s.enabled = false; s.time = 0; }
+                if (s.wrapMode == WrapMode.Loop) s.time -= Mathf.Floor(s.time / s.length) * s.length;
+                else if (s.time > s.length || s.time < 0) { s.enabled = false; s.time = 0; }
             }
         }
 
