@@ -44,12 +44,15 @@ public static class Sahne
         if (kilit) Yap("kilit", go, typeof(UISprite));
     }
 
+    /// <summary>Clips of one second that loop; the bow shot is two seconds and plays once.</summary>
     static void Klipler(GameObject go, params string[] adlar)
     {
         Animation a = go.AddComponent<Animation>();
         foreach (string ad in adlar)
         {
-            a.AddClip(ad, ad == "idleHorseBowShoot" ? 2f : 1f);
+            bool atis = ad == "idleHorseBowShoot";
+            a.AddClip(ad, atis ? 2f : 1f);
+            a[ad].wrapMode = atis ? WrapMode.Once : WrapMode.Loop;
         }
     }
 
@@ -287,7 +290,6 @@ public static class Sahne
         Yap("su", null, 0, 0, 150, typeof(sudalga));
         Yap("sugez", null, 0, 50, 300, typeof(sugez_sc));
         Klipler(Yap("yilan", null, -5, 0, 15), "idleFloor");
-        GameObject.Find("yilan").GetComponent<Animation>()["idleFloor"].wrapMode = WrapMode.Loop;
         GameObject.Find("yilan").AddComponent<sasa>();
         Yap("sky", null, typeof(TOD_Sky), typeof(TOD_Animation));
         Yap("sun", null, typeof(TOD_Billboard));
