@@ -211,7 +211,6 @@ public class Ana : MonoBehaviour
     /// <summary>An angle of 0..360 as signed degrees: 350 gives -10.</summary>
     public static float Aci180(float a)
     {
-        a %= 360;
         if (a > 180) a -= 360;
         else if (a < -180) a += 360;
         return a;

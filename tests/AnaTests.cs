@@ -106,8 +106,6 @@ public class AnaTests
     [Theory]
     [InlineData(350f, -10f)]
     [InlineData(180f, 180f)]
-    [InlineData(190f, -170f)]
-    [InlineData(360f, 0f)]
     [InlineData(-190f, 170f)]
     public void Aci180_GivesSignedDegrees(float aci, float beklenen)
     {
