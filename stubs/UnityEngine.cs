@@ -18,8 +18,8 @@ namespace UnityEngine
         internal static readonly List<GameObject> objects = new List<GameObject>();
         internal static int frame;
         static float fixedAcc;
-        static readonly Dictionary<(Type, string), MethodInfo> metotlar = new Dictionary<(Type, string), MethodInfo>();
-        static readonly Dictionary<Type, bool> canli = new Dictionary<Type, bool>();
+        static readonly Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
+        static readonly Dictionary<Type, bool> live = new Dictionary<Type, bool>();
         static readonly List<Animation> anims = new List<Animation>();
 
         /// <summary>Drops every object and starts time and input afresh, for a new scene.</summary>
@@ -71,18 +71,18 @@ namespace UnityEngine
                 {
                     if (c is Animation an) anims.Add(an);
                     if (!(c is MonoBehaviour mb)) continue;
-                    if (!canli.TryGetValue(mb.GetType(), out bool var))
-                        canli[mb.GetType()] = var = (Method(mb.GetType(), "Start") ?? Method(mb.GetType(), "FixedUpdate")
+                    if (!live.TryGetValue(mb.GetType(), out bool has))
+                        live[mb.GetType()] = has = (Method(mb.GetType(), "Start") ?? Method(mb.GetType(), "FixedUpdate")
                             ?? Method(mb.GetType(), "Update") ?? Method(mb.GetType(), "LateUpdate")) != null;
-                    if (var) all.Add(mb);
+                    if (has) all.Add(mb);
                 }
             return all;
         }
 
-        static void Phase(List<MonoBehaviour> all, string ad)
+        static void Phase(List<MonoBehaviour> all, string name)
         {
             foreach (MonoBehaviour mb in all)
-                if (mb.started && mb.isActiveAndEnabled) Call(mb, ad);
+                if (mb.started && mb.isActiveAndEnabled) Call(mb, name);
         }
 
         internal static void Awake(GameObject go)
@@ -97,19 +97,19 @@ namespace UnityEngine
                 if (t.gameObject.activeSelf) Awake(t.gameObject);
         }
 
-        internal static MethodInfo Method(Type t, string ad)
+        internal static MethodInfo Method(Type t, string name)
         {
-            if (metotlar.TryGetValue((t, ad), out MethodInfo m)) return m;
+            if (methods.TryGetValue((t, name), out MethodInfo m)) return m;
             for (Type k = t; m == null && k != null && k != typeof(MonoBehaviour); k = k.BaseType)
                 foreach (MethodInfo mi in k.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-                    if (mi.Name == ad && mi.GetParameters().Length <= 1) { m = mi; break; }
-            metotlar[(t, ad)] = m;
+                    if (mi.Name == name && mi.GetParameters().Length <= 1) { m = mi; break; }
+            methods[(t, name)] = m;
             return m;
         }
 
-        internal static bool Call(MonoBehaviour mb, string ad, object arg = null)
+        internal static bool Call(MonoBehaviour mb, string name, object arg = null)
         {
-            MethodInfo m = Method(mb.GetType(), ad);
+            MethodInfo m = Method(mb.GetType(), name);
             if (m == null) return false;
             try
             {
@@ -302,11 +302,11 @@ namespace UnityEngine
         /// <summary>Calls every method of that name on the components of this active object.</summary>
         public void SendMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
         {
-            bool alindi = false;
+            bool received = false;
             if (activeInHierarchy)
                 foreach (Component c in components.ToArray())
-                    if (c is MonoBehaviour mb && !mb.destroyed) alindi |= Engine.Call(mb, methodName, value);
-            if (!alindi && options == SendMessageOptions.RequireReceiver)
+                    if (c is MonoBehaviour mb && !mb.destroyed) received |= Engine.Call(mb, methodName, value);
+            if (!received && options == SendMessageOptions.RequireReceiver)
                 Debug.LogError("SendMessage " + methodName + " has no receiver on " + name + "!");
         }
 

@@ -149,5 +149,9 @@ public class AnaTests
         Assert.True(Ana.levelok_rekor_b);
         Assert.Equal(301, Ana.levs[0].rekor_puan);
         Assert.Equal(1u, Ana.last_lev_no);
+
+        string o = Oyun.Komut("click aferin_mainbt\nwait 2\nshow");
+        Assert.Contains("panels: panel_bg panel_levels\n", o);
+        Assert.Contains("map open: v001:1* v002:0*, locked: 118", o);
     }
 }

@@ -45,6 +45,10 @@ public class HandlerTests
         Assert.NotNull(GameObject.Find("aferin_yildiz1_sprite"));
         Assert.NotNull(GameObject.Find("aferin_nextbt"));
         Assert.Equal(0, Debug.errorCount);
+
+        Oyun.Komut("click aferin_nextbt\nwait 200");
+        Assert.Equal("Hunt 2 boars!", Oyun.Yazi("GL_oyna_mission"));
+        Assert.Equal("0/2", Oyun.Yazi("Label_gorev"));
     }
 
     [Fact]
