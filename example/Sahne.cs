@@ -66,11 +66,11 @@ public static class Sahne
         return t;
     }
 
+    /// <summary>A slider whose change is wired to its script's Degisti.</summary>
     static void Slider(GameObject ust, string ad, Type betik)
     {
         GameObject go = Yap(ad, ust, typeof(UISlider), betik);
-        if (betik == typeof(music_sets_sc)) go.GetComponent<UISlider>().onChange += go.GetComponent<music_sets_sc>().Degisti;
-        else go.GetComponent<UISlider>().onChange += go.GetComponent<grafik_sets_sc>().Degisti;
+        go.GetComponent<UISlider>().onChange += () => go.SendMessage("Degisti");
     }
 
     /// <summary>The game's promotion slots: a logo with the game's name under it.</summary>

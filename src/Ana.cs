@@ -66,7 +66,7 @@ public class Ana : MonoBehaviour
     public static float enkuc_mes = 200f, final_enkuc_mes = 200f, visible_yuruyen_c;
     public static Rn[] rn;
     public static Texture[] radar_texs;
-    public static List<hayvan_sc> hayvanlar = new List<hayvan_sc>();
+    public static List<hayvan_sc> hayvanlar;
 
     // Tuning and settings
     public static float speedrun = 26f, XZLIM = 500f, su_y = 0.2f, arti = 1f, darbe_t = 1f;
