@@ -28,7 +28,7 @@ namespace UnityEngine
             foreach (GameObject go in objects.ToArray()) Object.Destroy(go);
             objects.Clear();
             frame = 0; fixedAcc = 0;
-            Time.timeScale = 1; Time.time = Time.unscaledTime = 0;
+            Time.timeScale = 1;
             Input.Reset();
         }
 
@@ -38,8 +38,6 @@ namespace UnityEngine
             frame++;
             Time.unscaledDeltaTime = dt;
             Time.deltaTime = dt * Time.timeScale;
-            Time.unscaledTime += dt;
-            Time.time += Time.deltaTime;
             List<MonoBehaviour> all = Behaviours();
             foreach (MonoBehaviour mb in all)
             {
@@ -309,11 +307,6 @@ namespace UnityEngine
             if (!received && options == SendMessageOptions.RequireReceiver)
                 Debug.LogError("SendMessage " + methodName + " has no receiver on " + name + "!");
         }
-
-        public void SendMessage(string methodName, SendMessageOptions options)
-        {
-            SendMessage(methodName, null, options);
-        }
     }
 
     public class Component : Object
@@ -418,8 +411,6 @@ namespace UnityEngine
         public static float fixedDeltaTime = 0.02f;
         public static float deltaTime { get; internal set; }
         public static float unscaledDeltaTime { get; internal set; }
-        public static float time { get; internal set; }
-        public static float unscaledTime { get; internal set; }
     }
 
     /// <summary>Input as the host or a test sets it: held keys by name, axes and tilt.</summary>
@@ -541,7 +532,6 @@ namespace UnityEngine
 
         public static float Abs(float f) { return Math.Abs(f); }
         public static float Min(float a, float b) { return Math.Min(a, b); }
-        public static float Max(float a, float b) { return Math.Max(a, b); }
         public static float Clamp(float value, float min, float max) { return value < min ? min : value > max ? max : value; }
         public static float Clamp01(float value) { return Clamp(value, 0, 1); }
         public static float Sin(float f) { return (float)Math.Sin(f); }
@@ -574,7 +564,6 @@ namespace UnityEngine
         public Vector2(float x, float y) { this.x = x; this.y = y; }
 
         public static Vector2 zero { get { return new Vector2(0, 0); } }
-        public static implicit operator Vector3(Vector2 v) { return new Vector3(v.x, v.y, 0); }
         public override string ToString() { return string.Format(CultureInfo.InvariantCulture, "({0:F2}, {1:F2})", x, y); }
     }
 
@@ -583,7 +572,6 @@ namespace UnityEngine
         public float x, y, z;
 
         public Vector3(float x, float y, float z) { this.x = x; this.y = y; this.z = z; }
-        public Vector3(float x, float y) : this(x, y, 0) { }
 
         public static Vector3 zero { get { return new Vector3(0, 0, 0); } }
         public static Vector3 one { get { return new Vector3(1, 1, 1); } }
@@ -600,7 +588,6 @@ namespace UnityEngine
         public static Vector3 operator *(Vector3 a, float d) { return new Vector3(a.x * d, a.y * d, a.z * d); }
         public static Vector3 operator *(float d, Vector3 a) { return a * d; }
         public static Vector3 operator /(Vector3 a, float d) { return new Vector3(a.x / d, a.y / d, a.z / d); }
-        public static implicit operator Vector2(Vector3 v) { return new Vector2(v.x, v.y); }
 
         public static float Distance(Vector3 a, Vector3 b) { return (a - b).magnitude; }
         public static Vector3 Scale(Vector3 a, Vector3 b) { return new Vector3(a.x * b.x, a.y * b.y, a.z * b.z); }
@@ -750,8 +737,6 @@ namespace UnityEngine
         }
 
         public AnimationState this[string name] { get { return states.Find(s => s.name == name); } }
-
-        public bool isPlaying { get { return states.Exists(s => s.enabled); } }
 
         public bool IsPlaying(string name)
         {
