@@ -73,6 +73,11 @@ public static class Program
                 case "joy":
                     UltimateJoystick.SetPosition("Movement", new Vector2(F(p[1]), F(p[2])));
                     break;
+                case "mouse":
+                    Vector2 fare = new Vector2(F(p[1]), F(p[2]));
+                    Input.SetAxis("Mouse X", fare.x);
+                    Input.SetAxis("Mouse Y", fare.y);
+                    break;
                 case "collide":
                 case "trigger":
                     Degis(p[0] == "collide", Bul(p[1]), Bul(p[2]));

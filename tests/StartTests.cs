@@ -207,10 +207,11 @@ public class StartTests
 
         Ana.yilan_mode = 1;
         Vector3 bulut = Oyun.Bul<TOD_Animation>("sky").CloudUV;
-        Input.SetAxis("Mouse X", 1);
-        Oyun.Komut("send agac1 Exp\nclick sprite_howtoplay\nwait 2");
+        Oyun.Komut("mouse 1 0\nsend agac1 Exp\nclick sprite_howtoplay\nwait 2");
         Assert.Equal(3.3f, Oyun.Bul<Animation>("yilan")["idleFloor"].speed);
         Assert.NotEqual(bulut, Oyun.Bul<TOD_Animation>("sky").CloudUV);
+        Assert.Equal(30f, T("mouselook").eulerAngles.y, 2);
+        Oyun.Komut("mouse 0 0\nwait 2");
         Assert.Equal(30f, T("mouselook").eulerAngles.y, 2);
         Assert.Equal(1234567f, T("agac1").position.y);
         Assert.Null(GameObject.Find("sprite_howtoplay"));
@@ -225,9 +226,10 @@ public class StartTests
     public void AName_ThatIsNotThere_IsSaid_AndTheRunGoesOn()
     {
         Oyun.Baslat();
-        string o = Oyun.Komut("click nowhere\nslide\nfly away\nwait 1\nshow");
+        string o = Oyun.Komut("click nowhere\nslide\nmouse 1\nfly away\nwait 1\nshow");
         Assert.Contains("nowhere is not there", o);
         Assert.Contains("cannot read: slide", o);
+        Assert.Contains("cannot read: mouse 1", o);
         Assert.Contains("unknown command: fly", o);
         Assert.Contains("map open: v001:0*", o);
     }
