@@ -118,9 +118,9 @@ public class Ana : MonoBehaviour
             l.gorev_h = 2 + i / 30;
             l.ok_d = l.gorev_h + 3;
             l.zaman = 45 + 15 * l.gorev_h;
-            l.starLim1 = 100 * l.gorev_h;
-            l.starLim2 = 200 * l.gorev_h;
-            l.starLim3 = 300 * l.gorev_h;
+            l.starLim1 = 10 * l.gorev_h;
+            l.starLim2 = 20 * l.gorev_h;
+            l.starLim3 = 30 * l.gorev_h;
             l.lock_b = PlayerPrefs.GetInt("lock" + i, i == 0 ? 0 : 1) == 1;
             l.stars = PlayerPrefs.GetInt("stars" + i, 0);
             l.rekor_puan = PlayerPrefs.GetInt("rekor" + i, 0);

@@ -120,6 +120,7 @@ public class aaaa : MonoBehaviour
         w = Screen.width;
 
         rdr = GameObject.Find("aaaardr");
+        rende = GetComponentInChildren<Renderer>();
 
         hiz = 0;
         Ana.yilan_mode = 0;
@@ -860,9 +861,9 @@ public class aaaa : MonoBehaviour
         }
         else
         {
-            // The first run press starts at 30% of run speed. While running, speed rises by run
-            // speed for every 5 s of atli_run_c, up to 80%.
-            if (Ana.atli_m != 1)
+            // The first run press, or one straight from walking back, starts at 30% of run speed.
+            // While running, speed rises by run speed for every 5 s of atli_run_c, up to 80%.
+            if (Ana.atli_m != 1 || Ana.atli_mc != 2)
             {
                 hiz = Ana.speedrun * 0.30f;
                 Ana.atli_m = 1; Ana.atli_mc = 2;

@@ -54,9 +54,8 @@ public class aaaa_character : MonoBehaviour
 		if(Ana.m_aaaa == 0){if(!this.GetComponent<Animation>().IsPlaying(anim_idle)) this.GetComponent<Animation>().Play(anim_idle); }
 		if(Ana.m_aaaa == 1)
 		{
-			// Resetting m_aaaa to 1 keeps the same state, so the timer only counts time spent
-			// walking.
-			c_run +=Time.deltaTime; if(c_run>T_RUN) Ana.m_aaaa = 1;
+			// After T_RUN seconds of walking the state moves on to run (2).
+			c_run +=Time.deltaTime; if(c_run>T_RUN) Ana.m_aaaa = 2;
 			if(!this.GetComponent<Animation>().IsPlaying(anim_walk)) this.GetComponent<Animation>().Play(anim_walk);
 		}else{c_run = 0;}
 		

@@ -22,7 +22,7 @@ public class arrow_sc : MonoBehaviour
 
 	void FixedUpdate()
 	{
-		if(Ana.vurus_puan_b)
+		if(Ana.vurus_puan_b && Ana.ok_i == no)
 			Ana.vurus_puan += Ana.arti;
 	}
 

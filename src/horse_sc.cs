@@ -80,11 +80,11 @@ public class horse_sc : MonoBehaviour
 
                     if (Ana.atli_mb == 0)
                     {
-                        // Speed is set only when the walk clip is not playing, so switching from
-                        // backward to forward keeps the old speed until the clip stops.
+                        // Speed is set every frame, so switching from backward to forward turns
+                        // the walk clip that is still playing.
+                        GetComponent<Animation>()["horseWalk"].speed = 1;
                         if (!GetComponent<Animation>().IsPlaying("horseWalk"))
                         {
-                            GetComponent<Animation>()["horseWalk"].speed = 1;
                             GetComponent<Animation>().CrossFade("horseWalk", 0.05f);
                         }
                     }
@@ -107,10 +107,10 @@ public class horse_sc : MonoBehaviour
                 {
                     if (Ana.atli_mb == 0)
                     {
+                        // A speed of -1 plays the same walk clip in reverse for backing up.
+                        GetComponent<Animation>()["horseWalk"].speed = -1;
                         if (!GetComponent<Animation>().IsPlaying("horseWalk"))
                         {
-                            // A speed of -1 plays the same walk clip in reverse for backing up.
-                            GetComponent<Animation>()["horseWalk"].speed = -1;
                             GetComponent<Animation>().CrossFade("horseWalk", 0.05f);
                         }
                     }

@@ -121,10 +121,10 @@ public class AnaTests
     }
 
     [Theory]
-    [InlineData(200, 0)]
-    [InlineData(201, 1)]
-    [InlineData(600, 2)]
-    [InlineData(601, 3)]
+    [InlineData(20, 0)]
+    [InlineData(21, 1)]
+    [InlineData(60, 2)]
+    [InlineData(61, 3)]
     public void Stars_OnlyAboveEachLimit(int puan, int yildiz)
     {
         Oyun.Oyna();
@@ -137,17 +137,17 @@ public class AnaTests
     public void LevelEnd_UnlocksOnlyTheNextLevel_AndKeepsTheRecordOnlyOnAHigherScore()
     {
         Oyun.Oyna();
-        Bitir(300);
+        Bitir(30);
         Assert.False(Ana.levs[1].lock_b);
         Assert.True(Ana.levs[2].lock_b);
-        Assert.Equal(300, Ana.levs[0].rekor_puan);
+        Assert.Equal(30, Ana.levs[0].rekor_puan);
 
         Oyun.Komut("click aferin_replaybt\nwait 200");
-        Bitir(300);
+        Bitir(30);
         Assert.False(Ana.levelok_rekor_b);
-        Bitir(301);
+        Bitir(31);
         Assert.True(Ana.levelok_rekor_b);
-        Assert.Equal(301, Ana.levs[0].rekor_puan);
+        Assert.Equal(31, Ana.levs[0].rekor_puan);
         Assert.Equal(1u, Ana.last_lev_no);
 
         string o = Oyun.Komut("click aferin_mainbt\nwait 2\nshow");

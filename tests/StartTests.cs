@@ -47,6 +47,9 @@ public class StartTests
         Assert.True(T("aaaa").position.z < p.z, "walked back");
         Oyun.Komut("joy 1 0\nwait 30\njoy 0 0\nwait 2");
         Assert.True(Ana.Aci180(T("aaaa").eulerAngles.y) > 10);
+        Ana.snake_die = true;
+        Oyun.Komut("wait 1");
+        Assert.False(Oyun.Bul<Renderer>("horse").enabled);
     }
 
     [Fact]
@@ -220,6 +223,9 @@ public class StartTests
         Oyun.Komut("key up\nwait 200");
         Assert.False(Oyun.Bul<Collider>("tr_yakin").enabled);
         Assert.True(Oyun.Bul<Collider>("tr_uzak").enabled);
+        Ana.m_aaaa = 1;
+        Oyun.Komut("wait 130");
+        Assert.Equal("run", Klip("ankylosaurus"));
     }
 
     [Fact]
