@@ -129,8 +129,6 @@ public class aaaa : MonoBehaviour
         Ana.m_aaaa = 0;
 
 
-        Ana.radar_texs = new Texture[30];
-
         Ana.radar_texs = texs;
     }//start end
 
@@ -241,7 +239,7 @@ public class aaaa : MonoBehaviour
         }
         if (Ana.atli_m == 0 || Ana.atli_m == 1 || Ana.atli_m == 2)
         {
-            var aaa = Ana.ok_i + 1; if (aaa > 11) { aaa = 11; }
+            var siradaki_ok = Ana.ok_i + 1; if (siradaki_ok > 11) { siradaki_ok = 11; }
         }
     }//update end
 
@@ -397,7 +395,7 @@ public class aaaa : MonoBehaviour
 
         if (aci < -max_aci)
         {
-            transform.Rotate(-(-x) / 1.0f, 0, 0);
+            transform.Rotate(x, 0, 0);
         }
 
 
@@ -407,7 +405,7 @@ public class aaaa : MonoBehaviour
         }
         if (aci < -max_aci2)
         {
-            transform.Rotate(-(-max_aci2) / 1.0f, 0, 0);
+            transform.Rotate(max_aci2, 0, 0);
         }
 
         // Manual damping each frame: horizontal speed drops 30%. When falling, the later step
@@ -1013,7 +1011,7 @@ public class aaaa : MonoBehaviour
                 BtDown();
                 // yontusud_c and yontus_c count how long the input is held; they feed the turn
                 // ramps and reset to zero on release.
-                yontusud_c += Time.unscaledDeltaTime; ;
+                yontusud_c += Time.unscaledDeltaTime;
             }
             else
 

@@ -125,7 +125,7 @@ public class arrow_sc : MonoBehaviour
 			// fit the aspect. For example, at 1920x1080 t3 equals r3 and the size is 1280x720; at
 			// 4:3 t3 is 0.75, ou3 is 0.75 and the size is 1280x960.
 			float t3 = h3 / w3;
-			float r3 = (float)9 / (float)16;
+			float r3 = 9f / 16f;
 			float ou3 = r3 / t3;
 			if(t3 <= r3) { w3 = 1280*ou3; h3 = 720; } else { h3 = 720* (1/ou3); w3 = 1280; }
 			// Subtracting half the size puts the origin at screen centre, where the sprite's local
@@ -141,7 +141,7 @@ public class arrow_sc : MonoBehaviour
 			Vector3 yeni = Ana.play_cam.WorldToViewportPoint(transform.position + transform.TransformDirection(Vector3.down * 400));
 			float h3 = Screen.height, w3 = Screen.width;
 			float t3 = h3 / w3;
-			float r3 = (float)9 / (float)16;
+			float r3 = 9f / 16f;
 			float ou3 = r3 / t3;
 			if(t3 <= r3) { w3 = 1280*ou3; h3 = 720; } else { h3 = 720* (1/ou3); w3 = 1280; }
 			yeni.x *= w3; yeni.x -= w3/2;
@@ -346,7 +346,7 @@ public class arrow_sc : MonoBehaviour
 		ok_m = 0;
 		// The arrow is parked far below the level at a random z, then put to sleep with its
 		// collider off.
-		transform.position = new Vector3(0, -1.2645678E7f, Random.Range(-12345f, 12345f));
+		transform.position = new Vector3(0, -12645678f, Random.Range(-12345f, 12345f));
 		GetComponent<Collider>().enabled = false;
 		GetComponent<Rigidbody>().Sleep ();
 		endis_b = false;

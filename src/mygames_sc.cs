@@ -11,8 +11,6 @@ public class mygames_sc : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-        Ana.mygames_texs = new Texture[toplam];
-        // Ana.mygames_texs becomes the logos array itself, replacing the array made above.
         Ana.mygames_texs = logos;
         Ana.mygames_labels = new string[toplam];
         // CopyTo throws if labels or adres hold more than toplam entries.

@@ -50,10 +50,6 @@ public class rn5_sc : MonoBehaviour{
 		Ana.rn [5].tur = -1;
 		Ana.rn [5].mes = 12345f;
 	}
-
-	public rn5_sc ()
-	{
-	}
 }
 
 public class rn6_sc : MonoBehaviour{
@@ -99,10 +95,6 @@ public class rn6_sc : MonoBehaviour{
 		// Same reset as the other marker slots. The slot must be filled again before the next
 		// LateUpdate or it shows the fallback texture.
 		Ana.rn [6].tur = -1;Ana.rn [6].mes = 12345f;
-	}
-
-	public rn6_sc ()
-	{
 	}
 
 }
