@@ -581,7 +581,7 @@ public class MenuMono : MonoBehaviour
                             Ana.re_b = true;
                             // The star reveal is timed with unscaled time because timeScale was
                             // set to 0 in the previous step.
-                            Ana.levelok_c += Time.unscaledDeltaTime * 1f;
+                            Ana.levelok_c += Time.unscaledDeltaTime;
 
                             switch (Ana.levelok_m)
                             {
@@ -865,10 +865,10 @@ public class MenuMono : MonoBehaviour
             if (banner_oyunici_b)
             {
                 banner_oyunici_b = false;
-                float aaaaaaa_s = 1;
+                float banner_sans = 1;
                 // Both branches give 1, so the level index does not change the banner chance.
-                if (Ana.lev_i > 2) aaaaaaa_s = 1;
-                if (Ana.Sans(aaaaaaa_s))
+                if (Ana.lev_i > 2) banner_sans = 1;
+                if (Ana.Sans(banner_sans))
                 {
                     Ana.my_admob_go.SendMessage("Show");
                 }
@@ -991,7 +991,7 @@ public class MenuMono : MonoBehaviour
     {
         if (Ana.scrollView != null)
         {
-            float f_a = (float)Ana.selected_lev_no;
+            float f_a = Ana.selected_lev_no;
 
             if (f_a < 0) f_a = 0;
             if (f_a > 60)
@@ -1214,20 +1214,20 @@ public class MenuMono : MonoBehaviour
     /// </summary>
     string MissionLabel(int m, int h)
     {
-        string aaa_s=" ";
+        string gorev_s=" ";
 
         switch (Ana.set_dil)
         {
             case 0: // english
-               aaa_s = Ana.dil_l[Ana.set_dil][3] + " " + h.ToString() + " " + Ana.dil_l[Ana.set_dil][4 + m] + "!"; break;
+               gorev_s = Ana.dil_l[Ana.set_dil][3] + " " + h.ToString() + " " + Ana.dil_l[Ana.set_dil][4 + m] + "!"; break;
             case 1: // turkish
-                aaa_s = h.ToString() + " " + Ana.dil_l[Ana.set_dil][4 + m] + " " + Ana.dil_l[Ana.set_dil][3] + "!"; break;
+                gorev_s = h.ToString() + " " + Ana.dil_l[Ana.set_dil][4 + m] + " " + Ana.dil_l[Ana.set_dil][3] + "!"; break;
             case 2: //italian
-                aaa_s = Ana.dil_l[Ana.set_dil][3] + " " + h.ToString() + " " + Ana.dil_l[Ana.set_dil][4 + m] + "!"; break;
+                gorev_s = Ana.dil_l[Ana.set_dil][3] + " " + h.ToString() + " " + Ana.dil_l[Ana.set_dil][4 + m] + "!"; break;
         }
 
-        mission_s = aaa_s;
-        return aaa_s;
+        mission_s = gorev_s;
+        return gorev_s;
     }
 
     /// <summary>

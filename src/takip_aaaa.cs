@@ -93,16 +93,16 @@ public class takip_aaaa : MonoBehaviour
 
 
 
-			float setvar99=0;
+			float bekle_t=0;
 			// A value of 200 gives 1.6 s and 100 gives 0.8 s. If either last angle is over 9
 			// degrees, the wait is 0.3 s.
-			setvar99=1.6f*(Ana.final_enkuc_mes/200);
+			bekle_t=1.6f*(Ana.final_enkuc_mes/200);
 			if(Mathf.Abs(Ana.last_aci_x)>9 || Mathf.Abs(Ana.last_aci_y)>9){
-				setvar99=0.3f;
+				bekle_t=0.3f;
 			}
 
 			m4_c+=Time.unscaledDeltaTime;
-			if(m4_c>setvar99){
+			if(m4_c>bekle_t){
 				// Once the wait passes, time slows and the camera rides the current arrow.
 				Time.timeScale=0.3f;
 
@@ -131,7 +131,6 @@ public class takip_aaaa : MonoBehaviour
 
 
 			Vector3 aeuler;
-			aeuler=new Vector3();
 			aeuler=Ana.aaaa.transform.rotation.eulerAngles;
 			
 			Ana.play_cam.transform.parent=null;
@@ -217,7 +216,7 @@ public class takip_aaaa : MonoBehaviour
 
 
 			// The target sits camy above and camz behind the archer, in the archer's own frame.
-			Vector3 setpos7=Ana.go_archerm.transform.position + Ana.go_archerm.transform.TransformDirection(Vector3.up*camy + Vector3.back*camz);
+			Vector3 hedefpos=Ana.go_archerm.transform.position + Ana.go_archerm.transform.TransformDirection(Vector3.up*camy + Vector3.back*camz);
 
 			if(Ana.duraksa_b){
 				Ana.duraksa_c+=Time.unscaledDeltaTime;
@@ -227,7 +226,7 @@ public class takip_aaaa : MonoBehaviour
 				else{
 
 					// For 2.2 unscaled seconds the target moves above and in front of the archer.
-					setpos7=Ana.go_archerm.transform.position + Ana.go_archerm.transform.TransformDirection(Vector3.up*3.9f + Vector3.forward*1.5f);
+					hedefpos=Ana.go_archerm.transform.position + Ana.go_archerm.transform.TransformDirection(Vector3.up*3.9f + Vector3.forward*1.5f);
 					
 					if(Ana.duraksa_c>0.1f){
 					if(Ana.camvur_b){
@@ -246,42 +245,40 @@ public class takip_aaaa : MonoBehaviour
 
 
 			Vector3 setpos=this.transform.position;
-			Vector3 setvar=new Vector3();
-			Vector3 setvar2=new Vector3();
+			Vector3 oran=new Vector3();
+			Vector3 fark=new Vector3();
 
-			setvar2.y=setpos7.y-setpos.y;
-			setvar2.x=setpos7.x-setpos.x;
-			setvar2.z=setpos7.z-setpos.z;
+			fark.y=hedefpos.y-setpos.y;
+			fark.x=hedefpos.x-setpos.x;
+			fark.z=hedefpos.z-setpos.z;
 
-			setvar=new Vector3();
-			setvar=setvar2;
 			// Each frame the camera closes 17% of the gap on every axis. During the pause it
 			// closes 3%, or 0.7% without camvur_b.
-			setvar.x=0.17f;
-			setvar.y=0.17f;
-			setvar.z=0.17f;
+			oran.x=0.17f;
+			oran.y=0.17f;
+			oran.z=0.17f;
 
 			if(Ana.duraksa_b){
 				if(Ana.camvur_b){
-					setvar.x=0.03f;
-					setvar.y=0.03f;
-					setvar.z=0.03f;
+					oran.x=0.03f;
+					oran.y=0.03f;
+					oran.z=0.03f;
 				}
 				else{
-					setvar.x=0.007f;
-					setvar.y=0.007f;
-					setvar.z=0.007f;
+					oran.x=0.007f;
+					oran.y=0.007f;
+					oran.z=0.007f;
 				}
 			}
 
 			// In fps mode the full gap is added, so the camera snaps to the target.
 			if(!Ana.fps_b){
-			setvar2.x=setvar2.x*setvar.x;
-			setvar2.y=setvar2.y*setvar.y;
-			setvar2.z=setvar2.z*setvar.z;	
+			fark.x=fark.x*oran.x;
+			fark.y=fark.y*oran.y;
+			fark.z=fark.z*oran.z;	
 			}
 
-			setpos+=setvar2;
+			setpos+=fark;
 			this.transform.position=setpos;
 
 
